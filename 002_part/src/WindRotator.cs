@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class WindRotator : MonoBehaviour {
+
+	public float windspeed = 60.0f;
+	
+	
+	// Use this for initialization
+ 	void Awake() 
+	{
+		// Random start yaw, so copies don't turn in step. After that, windspeed is degrees per
+		// second.
+		transform.Rotate(0, Random.Range(0,180.0f), 0, Space.Self);
+		
+	}
+	
+	private float WSc;
+	
+	void Update() {
+		
+		WSc = windspeed * Time.deltaTime;
+		transform.Rotate(0, WSc, 0, Space.Self);
+	}
+}
