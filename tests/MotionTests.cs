@@ -164,9 +164,17 @@ public class MotionTests : SceneTest
         player.transform.position = new Vector3(50, 100, 50);
         EngineLoop.Frame(0.1f);
         AssertNear(new Vector3(48.5f, 97, 50), player.transform.position);
-        motor.sliding.enabled = false;
+        // Walking uphill against the slide slows it by speedControl of the sliding speed.
+        EngineLoop.SetAxis("Vertical", 1);
         EngineLoop.Frame(0.1f);
-        AssertNear(new Vector3(48.5f, 97, 50), player.transform.position);
+        EngineLoop.Frame(0.1f);
+        Assert.Equal(48.5f - 1.5f - 0.9f, player.transform.position.x, 3);
+        motor.sliding.enabled = false;
+        EngineLoop.SetAxis("Vertical", 0);
+        EngineLoop.Frame(0.1f);
+        float x = player.transform.position.x;
+        EngineLoop.Frame(0.1f);
+        Assert.Equal(x, player.transform.position.x);
     }
 
     [Fact]

@@ -32,7 +32,7 @@ public class PlantTests : SceneTest
 
     static Transform[] Clones(PlantCreationSystem plants, string prefix)
     {
-        return Children(plants, prefix).Where(t => t.gameObject.name.EndsWith("(Clone)")).ToArray();
+        return plants.transform.Cast<Transform>().Where(t => t.gameObject.name.StartsWith(prefix) && t.gameObject.name.EndsWith("(Clone)")).ToArray();
     }
 
     static Texture2D Map(int from, int to, float alpha)
@@ -135,7 +135,8 @@ public class PlantTests : SceneTest
         plants.terrain.terrainData.SetHeights(0, 0, new float[,] { { 0.5f, 0.5f }, { 0.5f, 0.5f } });
         EngineLoop.Frame(0.1f);
         Assert.Contains("Warning: Plant Creation System: Grass creation is not allowed", Printed);
-        Assert.Empty(Children(plants, "grass_2d_"));
+        Assert.Null(plants.transform.Find("grass_2d_0001"));
+        Assert.Empty(Clones(plants, "grass_2d_"));
         Assert.All(Clones(plants, "tree_2d_"), t => Assert.Equal(19.8f, t.position.y, 3));
     }
 

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -67,10 +66,5 @@ public abstract class SceneTest : IDisposable
     protected static void AssertNear(Vector3 expected, Vector3 actual, float tolerance = 0.01f)
     {
         Assert.True(Vector3.Distance(expected, actual) < tolerance, "expected " + expected + ", got " + actual);
-    }
-
-    protected static Transform[] Children(Component c, string prefix)
-    {
-        return c.transform.Cast<Transform>().Where(t => t.gameObject.name.StartsWith(prefix)).ToArray();
     }
 }

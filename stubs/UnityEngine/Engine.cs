@@ -43,7 +43,7 @@ namespace UnityEngine
         public static void OpenURL(string url) { Console.WriteLine("Open URL " + url); }
     }
 
-    public enum KeyCode { None, Escape, Space, Return, R }
+    public enum KeyCode { Escape, Space, R }
 
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 

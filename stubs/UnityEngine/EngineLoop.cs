@@ -70,22 +70,28 @@ namespace UnityEngine
             foreach (MonoBehaviour b in Behaviours(false))
             {
                 if (!b.awoken && b.gameObject.activeInHierarchy)
-                    Call(b, "Awake", b.awoken = true);
+                {
+                    b.awoken = true;
+                    Call(b, "Awake");
+                }
             }
             foreach (MonoBehaviour b in Behaviours(true))
             {
                 if (b.awoken && !b.started && b.gameObject.activeInHierarchy)
-                    Call(b, "Start", b.started = true);
+                {
+                    b.started = true;
+                    Call(b, "Start");
+                }
             }
             foreach (MonoBehaviour b in Behaviours(true))
-                Call(b, "Update", b.started);
+                Call(b, "Update");
             foreach (KeyValuePair<MonoBehaviour, IEnumerator> c in coroutines.ToArray())
             {
                 if (c.Key.gameObject.activeInHierarchy && Time.time >= resumeAt[c.Value])
                     Step(c.Key, c.Value);
             }
             foreach (MonoBehaviour b in Behaviours(true))
-                Call(b, "LateUpdate", b.started);
+                Call(b, "LateUpdate");
             if (click != null)
                 GUIPass(new Event { type = EventType.MouseDown, mousePosition = click.Value });
             drawn.Clear();
@@ -127,7 +133,7 @@ namespace UnityEngine
         {
             Event.current = e;
             foreach (MonoBehaviour b in Behaviours(true))
-                Call(b, "OnGUI", b.started);
+                Call(b, "OnGUI");
         }
 
         // The behaviours of the scene's objects in the order they were made, taken at the start of a pass.
@@ -136,10 +142,12 @@ namespace UnityEngine
             return objects.SelectMany(o => o.components).OfType<MonoBehaviour>().Where(b => !enabledOnly || b.enabled).ToArray();
         }
 
-        // Each is called only while its object is in the scene and active under active parents.
-        private static void Call(MonoBehaviour b, string message, bool due)
+        // Each is called only while its object is in the scene and active under active parents,
+        // and, past Awake and Start, once the behaviour has started.
+        private static void Call(MonoBehaviour b, string message)
         {
             MethodInfo method = b.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            bool due = message == "Awake" || message == "Start" || b.started;
             if (due && method != null && b.gameObject.activeInHierarchy)
                 method.Invoke(b, BindingFlags.DoNotWrapExceptions, null, null, null);
         }
