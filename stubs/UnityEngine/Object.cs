@@ -212,7 +212,7 @@ namespace UnityEngine
 
     public enum Space { World, Self }
 
-    // Enumerating a transform gives its direct children.
+    // Enumerating a transform gives its direct children. A parent's scale is not applied to its children.
     public class Transform : Component, IEnumerable
     {
         internal readonly List<Transform> children = new List<Transform>();
