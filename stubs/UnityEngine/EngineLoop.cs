@@ -44,10 +44,7 @@ namespace UnityEngine
         // A new, empty scene at time 0 with no input, the first quality level and level 0 loaded.
         public static void Reset()
         {
-            foreach (GameObject o in objects.ToArray())
-                o.DestroyTree();
-            coroutines.Clear();
-            resumeAt.Clear();
+            ClearScene();
             Input.buttons.Clear();
             Input.axes.Clear();
             Input.keysDown.Clear();
@@ -88,7 +85,7 @@ namespace UnityEngine
             foreach (KeyValuePair<MonoBehaviour, IEnumerator> c in coroutines.ToArray())
             {
                 if (c.Key.gameObject.activeInHierarchy && Time.time >= resumeAt[c.Value])
-                    Step(c.Key, c.Value);
+                    Step(c.Value);
             }
             foreach (MonoBehaviour b in Behaviours(true))
                 Call(b, "LateUpdate");
@@ -102,9 +99,7 @@ namespace UnityEngine
             click = null;
             if (levelToLoad != null)
             {
-                foreach (GameObject o in objects.ToArray())
-                    o.DestroyTree();
-                coroutines.Clear();
+                ClearScene();
                 Application.loadedLevel = levelToLoad is int ? (int)levelToLoad : -1;
                 Application.loadedLevelName = levelToLoad.ToString();
                 Console.WriteLine("Loaded level " + levelToLoad);
@@ -112,13 +107,21 @@ namespace UnityEngine
             }
         }
 
+        private static void ClearScene()
+        {
+            foreach (GameObject o in objects.ToArray())
+                o.DestroyTree();
+            coroutines.Clear();
+            resumeAt.Clear();
+        }
+
         internal static void Resume(MonoBehaviour owner, IEnumerator routine)
         {
             coroutines.Add(new KeyValuePair<MonoBehaviour, IEnumerator>(owner, routine));
-            Step(owner, routine);
+            Step(routine);
         }
 
-        private static void Step(MonoBehaviour owner, IEnumerator routine)
+        private static void Step(IEnumerator routine)
         {
             if (!routine.MoveNext())
             {

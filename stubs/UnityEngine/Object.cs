@@ -49,8 +49,7 @@ namespace UnityEngine
             GameObject go = o as GameObject;
             if (go == null)
                 return;
-            if (go.transform.parent != null)
-                go.transform.parent.children.Remove(go.transform);
+            go.transform.parent = null;
             go.DestroyTree();
         }
 
@@ -63,7 +62,6 @@ namespace UnityEngine
     public class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        private bool activeSelf = true;
 
         public GameObject(string name)
         {
@@ -74,15 +72,11 @@ namespace UnityEngine
 
         public Transform transform { get { return (Transform)components[0]; } }
 
-        public bool active
-        {
-            get { return activeSelf; }
-            set { activeSelf = value; }
-        }
+        public bool active { get; set; } = true;
 
         internal bool activeInHierarchy
         {
-            get { return alive && activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+            get { return alive && active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
         }
 
         public T AddComponent<T>() where T : Component
@@ -137,7 +131,7 @@ namespace UnityEngine
         internal GameObject Clone(Transform parent)
         {
             GameObject copy = new GameObject(parent == null ? name + "(Clone)" : name);
-            copy.activeSelf = activeSelf;
+            copy.active = active;
             copy.transform.parent = parent;
             copy.transform.position = transform.position;
             copy.transform.rotation = transform.rotation;
