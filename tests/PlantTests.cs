@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
@@ -73,6 +74,13 @@ public class PlantTests : SceneTest
         camera.transform.position = new Vector3(50, 0, 50);
         EngineLoop.Frame(0.1f);
         Assert.Equal(16, Clones(plants, "").Length);
+
+        // A soft-painted tree map, short of full alpha, still gets all its trees.
+        EngineLoop.Reset();
+        plants = Plants();
+        plants.tree_position_map = Map(0, 5, 0.9f);
+        Assert.True(Task.Run(() => EngineLoop.Frame(0.1f)).Wait(10000), "Start never finished");
+        Assert.Equal(10, Clones(plants, "tree_2d_").Length);
     }
 
     [Fact]
@@ -141,14 +149,31 @@ public class PlantTests : SceneTest
     }
 
     [Fact]
-    public void BottomViewMirrorsTheMap()
+    public void BottomViewMirrorsTheMapInsideItsBounds()
     {
-        PlantCreationSystem plants = Plants();
+        PlantCreationSystem plants = Plants(true, true);
         plants.map_orientation = PlantCreationSystem.MAP_ORIENTATION.BOTTOM_VIEW;
-        camera.transform.position = new Vector3(-50, 0, 50);
+        plants.MAP_X_LEFT = 10;
+        plants.MAP_X_RIGHT = 110;
+        camera.transform.position = new Vector3(60, 0, 50);
         EngineLoop.Frame(0.1f);
         Transform[] trees = Clones(plants, "tree_2d_").ToArray();
+        Transform[] grass = Clones(plants, "grass_2d_").ToArray();
         Assert.Equal(10, trees.Length);
-        Assert.All(trees, t => Assert.InRange(t.position.x, -41f, 0f));
+        Assert.Equal(6, grass.Length);
+        Assert.All(trees, t => Assert.InRange(t.position.x, 70f, 110f));
+        Assert.All(grass, g => Assert.InRange(g.position.x, 10f, 70f));
+
+        // On a terrain rising along z, each tree takes the height where it stands.
+        EngineLoop.Reset();
+        plants = Plants();
+        plants.map_orientation = PlantCreationSystem.MAP_ORIENTATION.BOTTOM_VIEW;
+        plants.using_terrain_engine = true;
+        plants.terrain = Make<Terrain>("terrain");
+        plants.terrain.terrainData = new TerrainData { size = new Vector3(100, 40, 100) };
+        plants.terrain.terrainData.SetHeights(0, 0, new float[,] { { 0, 0 }, { 1, 1 } });
+        EngineLoop.Frame(0.1f);
+        Assert.Equal(10, Clones(plants, "tree_2d_").Length);
+        Assert.All(Clones(plants, "tree_2d_"), t => Assert.Equal(0.4f * t.position.z - 0.2f, t.position.y, 2));
     }
 }

@@ -375,8 +375,8 @@ public class PlantCreationSystem : MonoBehaviour
 		float temp_z;
 		if (generate_trees==true)
 		{
-		// Keeps sampling random points until enough land on opaque pixels; a map with no pixel at
-		// alpha exactly 1 makes this loop never end.
+		// Keeps sampling random points until enough land on pixels at least half opaque, so soft or
+		// compressed alpha still counts; a map with no such pixel makes this loop never end.
 		while (tree_cnt<MAX_2D_TREES)
 		{			
 			temp_x=Random.value * XRANGE;
@@ -390,7 +390,7 @@ public class PlantCreationSystem : MonoBehaviour
             if (map_orientation == MAP_ORIENTATION.BOTTOM_VIEW)
             {
                 // Bottom view mirrors both axes of the map before sampling.
-                if (tree_position_map.GetPixel(tree_position_map_width - current_map_x, tree_position_map_height - current_map_y).a == 1.00f)
+                if (tree_position_map.GetPixel(tree_position_map_width - current_map_x, tree_position_map_height - current_map_y).a >= 0.50f)
                 {
                     if (trees_random_scale == true)
                     {
@@ -411,14 +411,14 @@ public class PlantCreationSystem : MonoBehaviour
                     }
                     else
                     {
-                        // The terrain is sampled in normalised coordinates, with Z flipped to
-                        // match the map, and the tree is set 0.2 lower than that height.
-                        temp_y = terrain_data.GetInterpolatedHeight(temp_x / XRANGE, 1.00f - temp_z / ZRANGE) - 0.2f;
+                        // The terrain is sampled in normalised coordinates where the tree will
+                        // stand, and the tree is set 0.2 lower than that height.
+                        temp_y = terrain_data.GetInterpolatedHeight(temp_x / XRANGE, temp_z / ZRANGE) - 0.2f;
                     }
 
                     // Offsets are turned into world positions only after the height is sampled,
                     // because the terrain lookup needs the offsets relative to the map.
-                    temp_x = temp_x - MAP_X_LEFT - XRANGE;
+                    temp_x = temp_x + MAP_X_LEFT;
                     temp_z = temp_z + MAP_Z_BOTTOM;
 
                     tree_pos[tree_cnt] = new Vector3(temp_x, temp_y, temp_z);
@@ -430,7 +430,7 @@ public class PlantCreationSystem : MonoBehaviour
                     tree_cnt++;
                 }
             }
-            else if (tree_position_map.GetPixel(current_map_x, tree_position_map_height - current_map_y).a == 1.00f)
+            else if (tree_position_map.GetPixel(current_map_x, tree_position_map_height - current_map_y).a >= 0.50f)
             {
 
                 if (trees_random_scale == true)
@@ -475,7 +475,7 @@ public class PlantCreationSystem : MonoBehaviour
 		
 		if (generate_grass==true)
 		{
-			// Grass takes any pixel with non-zero alpha, unlike trees, which need full alpha. The
+			// Grass takes any pixel with non-zero alpha, unlike trees, which need half alpha. The
 			// loop still never ends if the map has no such pixel.
 			while (grass_cnt<MAX_2D_GRASS)
 			{			
@@ -493,7 +493,7 @@ public class PlantCreationSystem : MonoBehaviour
                 	
                         grass_type[grass_cnt] =	(int)(Random.value*100 % 5 );
 
-                        temp_x=temp_x- MAP_X_LEFT -XRANGE;
+                        temp_x=temp_x+ MAP_X_LEFT;
                         temp_z=temp_z+ MAP_Z_BOTTOM ;
 
                         // Grass always sits at ground_y_pos, because grass is only made when the
