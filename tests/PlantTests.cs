@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using UnityEngine;
@@ -48,7 +49,7 @@ public class PlantTests : SceneTest
     }
 
     [Fact]
-    public void PlantsStandOnTheirMapsWhileTheCameraIsNearAndTreesFaceIt()
+    public async Task PlantsStandOnTheirMapsWhileTheCameraIsNearAndTreesFaceIt()
     {
         PlantCreationSystem plants = Plants(true, true);
         camera.transform.position = new Vector3(50, 0, 50);
@@ -79,7 +80,7 @@ public class PlantTests : SceneTest
         EngineLoop.Reset();
         plants = Plants();
         plants.tree_position_map = Map(0, 5, 0.9f);
-        Assert.True(Task.Run(() => EngineLoop.Frame(0.1f)).Wait(10000), "Start never finished");
+        await Task.Run(() => EngineLoop.Frame(0.1f)).WaitAsync(TimeSpan.FromSeconds(10));
         Assert.Equal(10, Clones(plants, "tree_2d_").Length);
     }
 
