@@ -8,13 +8,13 @@ public class FPSInputController : UnityEngine.MonoBehaviour {
 	private CharacterMotor motor;
 
 	public virtual void Awake() {
-		this.motor = (CharacterMotor)((UnityEngine.Component)this).GetComponent(typeof(CharacterMotor));
+		this.motor = (CharacterMotor)GetComponent(typeof(CharacterMotor));
 	}
 	
 	// Update is called once per frame
 	public virtual void Update() {
 		// Get the input vector from keyboard or analog stick
-		UnityEngine.Vector3 directionVector = new UnityEngine.Vector3(UnityEngine.Input.GetAxis("Horizontal"), (float) 0, UnityEngine.Input.GetAxis("Vertical"));
+		UnityEngine.Vector3 directionVector = new UnityEngine.Vector3(UnityEngine.Input.GetAxis("Horizontal"), 0, UnityEngine.Input.GetAxis("Vertical"));
 		
 		// Zero input is skipped, which avoids dividing by a zero length below.
 		if (directionVector != UnityEngine.Vector3.zero) {
@@ -37,7 +37,7 @@ public class FPSInputController : UnityEngine.MonoBehaviour {
 		}
 		
 		// Apply the direction to the CharacterMotor
-		this.motor.inputMoveDirection = ((UnityEngine.Component)this).transform.rotation * directionVector;
+		this.motor.inputMoveDirection = transform.rotation * directionVector;
 		// True on every frame the button is held, not only on the press.
 		this.motor.inputJump = UnityEngine.Input.GetButton("Jump");
 	}

@@ -85,9 +85,9 @@ public class float_control : MonoBehaviour {
  public void rekal()
  {
 	bool Normalize = true;
-	sRandom = Random.Range((float)sRange.x, (float)sRange.y); 
-	hROffset = startH + Random.Range((float)hOffset.x, (float)hOffset.y);
-	hRRange = Random.Range((float)hRange.x, (float)hRange.y);
+	sRandom = Random.Range(sRange.x, sRange.y); 
+	hROffset = startH + Random.Range(hOffset.x, hOffset.y);
+	hRRange = Random.Range(hRange.x, hRange.y);
 	hRFrequency = Random.Range(hFrequencyRange.x, hFrequencyRange.y);
 
 	
