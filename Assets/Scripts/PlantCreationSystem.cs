@@ -91,18 +91,16 @@ public class PlantCreationSystem : MonoBehaviour
 
     void Awake()
     {
-        bool True = true;
-
         // Each failed check destroys this object and returns, so Start and Update never run with a
         // missing map, camera, terrain or map bounds.
-        if (tree_position_map == null && generate_trees == True)
+        if (tree_position_map == null && generate_trees == true)
         {
             Debug.LogError("Plant Creation System: Missing tree_position_map. Please add the map in the inspector. Script will be terminated.");
             Destroy(gameObject);
             return;
         }
 
-        if (grass_position_map == null && generate_grass == True)
+        if (grass_position_map == null && generate_grass == true)
         {
             Debug.LogError("Plant Creation System: Missing grass_position_map. Please add the map in the inspector. Script will be terminated.");
             Destroy(gameObject);
@@ -125,7 +123,7 @@ public class PlantCreationSystem : MonoBehaviour
             return;
         }
 
-        if (terrain == null && using_terrain_engine == True)
+        if (terrain == null && using_terrain_engine == true)
         {
             Debug.LogError("Plant Creation System: You are running the script in terrain-mode but the reference-terrain has not been defined. Please add the terrain in the inspector. Script will be terminated.");
             Destroy(gameObject);
@@ -136,25 +134,25 @@ public class PlantCreationSystem : MonoBehaviour
         // show_warnings off, a zero count or view distance leaves generation enabled.
         if (show_warnings == true)
         {
-            if (MAX_2D_TREES == 0 && generate_trees == True)
+            if (MAX_2D_TREES == 0 && generate_trees == true)
             {
                 Debug.LogWarning("Plant Creation System: Trees are enabled, but max_trees is set to 0. Tree creation will be deactivated.");
                 generate_trees = false;
             }
 
-            if (MAX_2D_GRASS == 0 && generate_grass == True)
+            if (MAX_2D_GRASS == 0 && generate_grass == true)
             {
                 Debug.LogWarning("Plant Creation System: Grass is enabled, but max_grass is set to 0. Grass creation will be deactivated.");
                 generate_grass = false;
             }
 
-            if (tree_view_distance == 0.00f && generate_trees == True)
+            if (tree_view_distance == 0.00f && generate_trees == true)
             {
                 Debug.LogWarning("Plant Creation System: Tree view distance is set to 0. Trees will never been drawn. Change the distance in the inspector");
                 generate_trees = false;
             }
 
-            if (grass_view_distance == 0.00f && generate_grass == True)
+            if (grass_view_distance == 0.00f && generate_grass == true)
             {
                 Debug.LogWarning("Plant Creation System: Grass view distance is set to 0. Grass will never been drawn. Change the distance in the inspector");
                 generate_grass = false;
@@ -265,7 +263,7 @@ public class PlantCreationSystem : MonoBehaviour
 		}
 		
 		// Grass is always off in terrain mode, whatever generate_grass was set to.
-		if (generate_grass==false || using_terrain_engine == True)
+		if (generate_grass==false || using_terrain_engine == true)
 		{
 			generate_grass=false;
 			Destroy(grass_list[0]);

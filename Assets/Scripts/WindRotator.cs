@@ -14,11 +14,8 @@ public class WindRotator : MonoBehaviour {
 		
 	}
 	
-	private float WSc;
-	
 	void Update() {
 		
-		WSc = windspeed * Time.deltaTime;
-		transform.Rotate(0, WSc, 0, Space.Self);
+		transform.Rotate(0, windspeed * Time.deltaTime, 0, Space.Self);
 	}
 }

@@ -84,7 +84,6 @@ public class float_control : MonoBehaviour {
  
  public void rekal()
  {
-	bool Normalize = true;
 	sRandom = Random.Range(sRange.x, sRange.y); 
 	hROffset = startH + Random.Range(hOffset.x, hOffset.y);
 	hRRange = Random.Range(hRange.x, hRange.y);
@@ -108,7 +107,7 @@ public class float_control : MonoBehaviour {
 	RotationAngle *= rDirection;
 	
 	// Caps bob frequency at half the speed value.
-	if(NormalizeFrequency == Normalize)
+	if(NormalizeFrequency)
 		if(hRFrequency > sRandom * 0.5f)
 		hRFrequency = sRandom * 0.5f;
 		
