@@ -535,7 +535,7 @@ public class PlantCreationSystem : MonoBehaviour
 
         int i;
 
-        float temp_y = viewport_camera.transform.rotation.eulerAngles.y;
+        float camera_yaw = viewport_camera.transform.rotation.eulerAngles.y;
 
         if (generate_trees == true)
         {
@@ -570,7 +570,7 @@ public class PlantCreationSystem : MonoBehaviour
                 {
                     // Only the yaw is copied from the camera, so trees stay upright while still
                     // turning to face the view.
-                    tree_obj[i].transform.eulerAngles = new Vector3(0, temp_y, 0);
+                    tree_obj[i].transform.eulerAngles = new Vector3(0, camera_yaw, 0);
                 }
 
             }
