@@ -85,7 +85,7 @@ public class TextureViewerGui : MonoBehaviour {
 			{
 				ResInt = ResInt + 1;
 				// Cycles 0, 1, 2, 0, which is 512x, 256x, 128x, then back to 512x.
-				if(ResInt >= 3)
+				if(ResInt >= ResString.Length)
 					ResInt = 0;
 				
 				TexRes = ResString[ResInt];
