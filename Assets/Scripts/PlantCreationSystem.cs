@@ -279,7 +279,7 @@ public class PlantCreationSystem : MonoBehaviour
 		{
 			// Both branches give the same ranges: with left 10 and right 110, XRANGE is 100.
 			XRANGE=-MAP_X_LEFT+MAP_X_RIGHT;
-			ZRANGE=MAP_Z_TOP+-MAP_Z_BOTTOM;
+			ZRANGE=MAP_Z_TOP-MAP_Z_BOTTOM;
 		
 		} else
 		{
